@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Linq;
 using System.Drawing;
-using DTQ_USB_HID_CLI.uart_hid;
 using DTQ_USB_HID_CLI.tools;
 using Newtonsoft.Json.Linq;
 

@@ -163,9 +163,6 @@ namespace DTQ_USB_HID_CLI.RP552A
         {
         }
 
-        public static int answers_count = 0;
-        public static List<string> answers_uidlist;
-
         private void 发送_Click(object sender, EventArgs e)
         {
             string msg = rich_comm.Text;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using DTQ_USB_HID_CLI.RP554;
-using DTQ_USB_HID_CLI.Form_Ex;
 using System.Drawing;
 
 namespace DTQ_USB_HID_CLI.RP552A

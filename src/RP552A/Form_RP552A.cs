@@ -11,7 +11,6 @@ namespace DTQ_USB_HID_CLI.RP552A
         public int auto_answer_count = 0;//自动答题计数
         public bool is_auto_answer = false;
 
-        private IContainer components;
         private ToolStripLabel tlb_ch;
         private ToolStripLabel lb_software;
         private ToolStripLabel tlb_software;

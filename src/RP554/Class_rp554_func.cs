@@ -9,6 +9,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 using DTQ_USB_HID_CLI.RP554;
+using DTQlist = DTQ_USB_HID_CLI.RP552A.DTQlist;
 
 namespace DTQ_USB_HID_CLI.RP554
 {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 
 using System.Data;
+using DTQlist = DTQ_USB_HID_CLI.RP552A.DTQlist;
 
 namespace DTQ_USB_HID_CLI.RP554
 {

@@ -97,7 +97,7 @@ namespace DTQ_USB_HID_CLI
         /// <summary>
         /// Runs on its own thread until Stop_Thread is set, the peer closes (Receive returns 0), or
         /// any exception occurs. Each complete line, including its trailing "\n", is queued to
-        /// receive_dev_msg.
+        /// receive_dev_msg, and an empty message when the loop ends.
         /// </summary>
         static public void ReceiveMsg()
         {
@@ -130,6 +130,11 @@ namespace DTQ_USB_HID_CLI
                     break;
                 }
 
+            }
+            // An empty message tells timer_data_receive_Tick that the link was lost.
+            lock (Class_socket_msg.lockreceive_dev_msg)
+            {
+                Class_socket_msg.receive_dev_msg.Enqueue("");
             }
         }
 

@@ -63,6 +63,14 @@ namespace DTQ_USB_HID_CLI.Tests
             writer.Write(line + "\n");
         }
 
+        /// <summary>
+        /// Ends the connection, as a service that stops.
+        /// </summary>
+        public void Close()
+        {
+            client.Close();
+        }
+
         public void Dispose()
         {
             client?.Close();

@@ -45,7 +45,7 @@ namespace DTQ_USB_HID_CLI.RP554
         public List<string> voice_list = new List<string>();
 
         public uint pac_num;
-        public uint pac_num_start;
+        public uint pac_num_start = uint.MaxValue;//未收到图像包，第一个包开始计数
         public uint pac_num_count;
 
         public Class_sxpen sxpen = new Class_sxpen();

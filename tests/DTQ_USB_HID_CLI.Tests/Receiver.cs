@@ -58,9 +58,9 @@ namespace DTQ_USB_HID_CLI.Tests
             return Lines.TryTake(out line, 2000) ? line : null;
         }
 
-        public void Send(string line)
+        public void Send(string line, string end = "\n")
         {
-            writer.Write(line + "\n");
+            writer.Write(line + end);
         }
 
         /// <summary>

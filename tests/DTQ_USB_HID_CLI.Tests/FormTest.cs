@@ -172,11 +172,6 @@ namespace DTQ_USB_HID_CLI.Tests
             timer.Start();
         }
 
-        internal static object Field(object target, string name)
-        {
-            return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
-        }
-
         internal static void Invoke(object target, string name)
         {
             target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { target, EventArgs.Empty });

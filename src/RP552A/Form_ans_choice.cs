@@ -93,7 +93,7 @@ namespace DTQ_USB_HID_CLI.RP552A
             {
                 cb_判断抢答题.Checked = true;
             }
-            if (Class_rp552a_para.ans_type_list.Contains(Class_rp552a_language.lan_tques_gapF_cn))
+            if (Class_rp552a_para.ans_type_list.Contains(Class_rp552a_language.lan_tques_completion_cn))
             {
                 cb_填空题.Checked = true;
             }
@@ -183,7 +183,7 @@ namespace DTQ_USB_HID_CLI.RP552A
                 }
                 if (cb_填空题.Checked)
                 {
-                    Class_rp552a_para.ans_type_list.Add(Class_rp552a_language.lan_tques_gapF_cn);
+                    Class_rp552a_para.ans_type_list.Add(Class_rp552a_language.lan_tques_completion_cn);
                 }
                 if (cb_问答题.Checked)
                 {

@@ -197,15 +197,24 @@ namespace DTQ_USB_HID_CLI.Tests
         [Fact]
         public void Question_types_chosen_become_type_list_and_combo()
         {
-            OnDialog<Form_ans>(dialog =>
+            void Choose(params string[] names)
             {
-                foreach (CheckBox box in dialog.Controls.OfType<CheckBox>())
-                    box.Checked = box.Name == "cb_判断题" || box.Name == "cb_数字题";
-                Invoke(dialog, "确定_Click");
-            });
-            Click("自定义编辑题目");
+                OnDialog<Form_ans>(dialog =>
+                {
+                    foreach (CheckBox box in dialog.Controls.OfType<CheckBox>())
+                        box.Checked = names.Contains(box.Name);
+                    Invoke(dialog, "确定_Click");
+                });
+                Click("自定义编辑题目");
+            }
+            Choose("cb_判断题", "cb_数字题");
             Assert.Equal(new[] { "判断题", "数字题" }, Class_rp552a_para.ans_type_list);
             Assert.Equal(new[] { "判断题", "数字题" }, Control<ComboBox>("com_type_dati").Items.Cast<string>());
+            Call("englishToolStripMenuItem_Click", form, EventArgs.Empty);
+            Choose("cb_填空题");
+            Control<ComboBox>("com_type_dati").SelectedIndex = 0;
+            Click("发送题目");
+            Assert.Equal("completion", (string)Sent()["questions"][0]["type"]);
         }
 
         [Fact]

@@ -57,8 +57,15 @@ namespace DTQ_USB_HID_CLI.Tests
                     }
                     Assert.NotNull(log);
                     Assert.Contains("get_dev_info", File.ReadAllText(log));
-                    lock (output)
-                        Assert.Contains("DTQ_USB_HID_SVC stand-in", output.ToString());
+                    // The service is started before the link but may print later than the log.
+                    bool started = false;
+                    for (int i = 0; i < 100 && !started; i++)
+                    {
+                        Thread.Sleep(100);
+                        lock (output)
+                            started = output.ToString().Contains("DTQ_USB_HID_SVC stand-in");
+                    }
+                    Assert.True(started, "the service was not started");
                 }
                 finally
                 {

@@ -49,23 +49,20 @@ namespace DTQ_USB_HID_CLI.Tests
                     Assert.True(receiver.Accept(30000), "the program did not connect");
                     Assert.Equal("{\"fun\": \"get_dev_info\"}", receiver.Next());
 
-                    string log = null;
-                    for (int i = 0; i < 100 && log == null; i++)
+                    // Polls for up to 10 s.
+                    bool until(Func<bool> done)
                     {
-                        Thread.Sleep(100);
-                        log = Directory.Exists(Path.Combine(folder, "LOG")) ? Directory.GetFiles(Path.Combine(folder, "LOG"), "log_cli_*.txt").FirstOrDefault() : null;
+                        for (int i = 0; i < 100; i++, Thread.Sleep(100))
+                            if (done())
+                                return true;
+                        return false;
                     }
+                    string log = null;
+                    until(() => (log = Directory.Exists(Path.Combine(folder, "LOG")) ? Directory.GetFiles(Path.Combine(folder, "LOG"), "log_cli_*.txt").FirstOrDefault() : null) != null);
                     Assert.NotNull(log);
                     Assert.Contains("get_dev_info", File.ReadAllText(log));
                     // The service is started before the link but may print later than the log.
-                    bool started = false;
-                    for (int i = 0; i < 100 && !started; i++)
-                    {
-                        Thread.Sleep(100);
-                        lock (output)
-                            started = output.ToString().Contains("DTQ_USB_HID_SVC stand-in");
-                    }
-                    Assert.True(started, "the service was not started");
+                    Assert.True(until(() => { lock (output) return output.ToString().Contains("DTQ_USB_HID_SVC stand-in"); }), "the service was not started");
                 }
                 finally
                 {

@@ -330,6 +330,7 @@ namespace DTQ_USB_HID_CLI.RP552A
 			int num = (int)fileStream.Length;
 			_ = new byte[num];
 			byte[] buffer = binaryReader.ReadBytes(num);
+			binaryReader.Close();
 			string value = s;
 			string value2 = Convert.ToBase64String(buffer);
 			string value3 = "0";
@@ -379,7 +380,7 @@ namespace DTQ_USB_HID_CLI.RP552A
             dictionary2["max"] = ans.rangeMax;
             dictionary2["title"] = ans.title;
 			dictionary["data"] = dictionary2;
-			_ = JsonConvert.SerializeObject(dictionary);
+			Class_socket_msg.SendMsg(JsonConvert.SerializeObject(dictionary) + "\n");
 		}
 
 		/// <summary>
@@ -405,6 +406,7 @@ namespace DTQ_USB_HID_CLI.RP552A
 			int num = (int)fileStream.Length;
 			_ = new byte[num];
 			_ = binaryReader.ReadBytes(num);
+			binaryReader.Close();
 			string image_name = filepath;
 			string image_size = num.ToString();
 			string image_data = "NULL";

@@ -429,8 +429,8 @@ namespace DTQ_USB_HID_CLI.RP552A
             else
             {
                 lb_sdk_status.Text = "disconnected";
+                lb_ip_addr.Text = "NC";
             }
-            lb_ip_addr.Text = "NC";
             lb_dev_status.Text = Class_rp552a_para.devs_info.dev_status;
             lb_ch.Text = "Tx: " + Class_rp552a_para.devs_info.tx_ch + " / Rx: " + Class_rp552a_para.devs_info.rx_ch;
             lb_dev_type.Text = Class_rp552a_para.devs_info.device_type;
@@ -785,6 +785,8 @@ namespace DTQ_USB_HID_CLI.RP552A
             sf.LineAlignment = StringAlignment.Center;
             sf.Alignment = StringAlignment.Center;
             e.Graphics.DrawString(this.tabControl1.Controls[e.Index].Text, SystemInformation.MenuFont, fntColor, rectfoo, sf);
+            fntColor.Dispose();
+            sf.Dispose();
         }
         #endregion
 

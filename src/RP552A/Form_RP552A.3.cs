@@ -147,10 +147,13 @@ namespace DTQ_USB_HID_CLI.RP552A
             // to these language constants.
             if (启动考勤.Text == Class_rp552a_language.lan_startattend_cn)
             {
+                // tb_attend_time must hold an integer. On other text nothing is sent and the
+                // caption stays, so it still matches the device.
+                int time;
+                if (!int.TryParse(tb_attend_time.Text, out time))
+                    return;
                 启动考勤.Text = Class_rp552a_language.lan_stopattend_cn;
-                // tb_attend_time must hold an integer, because Convert.ToInt32 throws on other
-                // text.
-                Class_rp552a_func.Cmd_attend_start(Convert.ToInt32(tb_attend_time.Text));
+                Class_rp552a_func.Cmd_attend_start(time);
             }
             else
             {

@@ -283,9 +283,9 @@ namespace DTQ_USB_HID_CLI.RP552A
                 System.IO.Directory.CreateDirectory(ClassLogger.LoggPath);
             }
             Mylog.LogPath = ClassLogger.LoggPath;
-            // The file name carries the start time down to the hour. Runs started within the same
-            // hour write to the same file.
-            Mylog.LogName = "log_cli" + ClassLogger.startTime.ToString("_yyyyMMddhh")+ ".txt";
+            // The file name carries the start time down to the hour (24-hour clock). Runs started
+            // within the same hour write to the same file.
+            Mylog.LogName = "log_cli" + ClassLogger.startTime.ToString("_yyyyMMddHH")+ ".txt";
 
             // The service process is started before the connection attempt below. Reversing the
             // two would make Connect run with no service to reach.

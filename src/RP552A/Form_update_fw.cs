@@ -16,8 +16,8 @@ namespace DTQ_USB_HID_CLI.RP552A
         public static uint offset;//偏移量
         public static uint buf_len;//每次发送量
         /// <summary>
-        /// Set true when the window loads and false when Cancel is pressed, so another thread can
-        /// poll it to stop the transfer.
+        /// Set true when the window loads and false when it closes, by Cancel or otherwise, so
+        /// another thread can poll it to stop the transfer.
         /// </summary>
         public static bool have_display = false;//对话框消失，就取消传输
         private IContainer components;
@@ -36,8 +36,8 @@ namespace DTQ_USB_HID_CLI.RP552A
         {
             have_display = true;
             // f_size must be nonzero before the window loads; unsigned division by zero throws
-            // here.
-            progressBar1.Value = Convert.ToInt32((offset)/(f_size));
+            // here. The bar runs from 0 to 100, so the share is taken as a percentage.
+            progressBar1.Value = Convert.ToInt32((offset) * 100 / (f_size));
         }
 
         private void 取消_Click(object sender, EventArgs e)
@@ -46,11 +46,16 @@ namespace DTQ_USB_HID_CLI.RP552A
             this.Close();
         }
 
+        private void Form_update_fw_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            have_display = false;
+        }
+
         private void timer1_Tick(object sender, EventArgs e)
         {
             // Runs every 200 ms on the UI thread, reading offset while the transfer may still
             // change it.
-            progressBar1.Value = Convert.ToInt32((offset) / (f_size));
+            progressBar1.Value = Convert.ToInt32((offset) * 100 / (f_size));
         }
 
         /// <summary>
@@ -117,6 +122,7 @@ namespace DTQ_USB_HID_CLI.RP552A
             this.Name = "Form_update_fw";
             this.Text = "Form_update_fw";
             this.Load += new System.EventHandler(this.Form_update_fw_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form_update_fw_FormClosed);
             this.ResumeLayout(false);
             this.PerformLayout();
 

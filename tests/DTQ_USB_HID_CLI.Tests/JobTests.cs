@@ -26,6 +26,7 @@ namespace DTQ_USB_HID_CLI.Tests
             Assert.Equal("3", Text("lb_power"));
             Assert.Equal("V3.0", Text("lb_sdk_ver"));
             Assert.Equal("connected", Text("lb_sdk_status"));
+            Assert.Equal("127.0.0.1", Text("lb_ip_addr"));
             Assert.Equal(new[] { "0000001001", "0000001002" }, List.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
         }
 
@@ -228,6 +229,11 @@ namespace DTQ_USB_HID_CLI.Tests
             Assert.Equal("{\"type\":\"m\",\"id\":\"1\",\"range\":\"A-G\"}", sent["questions"].Single().ToString(Newtonsoft.Json.Formatting.None));
             Receive("{\"fun\":\"answer_update\",\"uID\":1002,\"rssi\":\"-45\",\"ans_str\":[{\"type\":\"m\",\"id\":\"1\",\"answer\":\"AB\"}]}");
             Assert.Equal(new[] { "-45", "1", "1/1", "[AB]" }, new[] { Cell(1, 2), Cell(1, 10), Cell(1, 11), Cell(1, 12) });
+
+            Class_rp552a_func.Cmd_online_answer_start(new online_answer_t { type = "s", id = "1" });
+            sent = Sent();
+            Assert.Equal("online_answer_start", (string)sent["fun"]);
+            Assert.Equal("s", (string)sent["data"]["type"]);
         }
 
         [Fact]
@@ -345,6 +351,11 @@ namespace DTQ_USB_HID_CLI.Tests
             Receive("{\"fun\":\"image_info_update\",\"op\":1,\"ret\":0,\"f_size\":200,\"offset\":50,\"buf_len\":50}");
             Assert.Equal(25, Control<ToolStripProgressBar>("pgb_dfu").Value);
             Assert.Equal("25%", Text("lb_dfu"));
+            using (var dialog = new Form_update_fw())
+            {
+                Invoke(dialog, "timer1_Tick");
+                Assert.Equal(25, ((ProgressBar)dialog.Controls["progressBar1"]).Value);
+            }
             Form_update_fw.f_size = 0;
             File.Delete(image);
         }
@@ -382,6 +393,9 @@ namespace DTQ_USB_HID_CLI.Tests
         [Fact]
         public void Attendance_toggles_and_fills_grid()
         {
+            Type("tb_attend_time", "");
+            Click("启动考勤");
+            Assert.Equal(Class_rp552a_language.lan_startattend_cn, Text("启动考勤"));
             Type("tb_attend_time", "5");
             Click("启动考勤");
             JObject sent = Sent();

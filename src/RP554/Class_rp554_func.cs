@@ -783,6 +783,7 @@ namespace DTQ_USB_HID_CLI.RP554
             data = new byte[length];
             //从文件中读取指定字节数（全部）
             br.ReadBytes(length);
+            br.Close();
             string image_name = filepath;
             string image_size = length.ToString();
             string image_data = "NULL";

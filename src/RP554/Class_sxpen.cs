@@ -211,11 +211,14 @@ namespace DTQ_USB_HID_CLI.RP554
         }
 
         /// <summary>
-        /// This only swaps in a new gtmpFPB with that page's image; gRenderBmp is not repainted
-        /// here. A PageID outside 0 to 63 leaves gtmpFPB with no image.
+        /// This swaps in a new gtmpFPB with that page's image, releasing the previous one, and
+        /// repaints gRenderBmp with it, so ink drawn afterwards lands on a clean page. A PageID
+        /// outside 0 to 63 leaves gtmpFPB with no image.
         /// </summary>
         private void SetBackgroundImage(int PageID)
         {
+            gtmpFPB.Image?.Dispose();
+            gtmpFPB.Dispose();
             gtmpFPB = new PictureBox();
             switch (PageID)
             {
@@ -412,6 +415,7 @@ namespace DTQ_USB_HID_CLI.RP554
                     gtmpFPB.Image = Resources.page63;
                     break;
             }
+            gGraphic.DrawImage(gtmpFPB.Image, new Rectangle(0, 0, gRenderBmp.Width, gRenderBmp.Height), 0, 0, gtmpFPB.Image.Width, gtmpFPB.Image.Height, GraphicsUnit.Pixel);
         }
 
         /// <summary>
@@ -430,6 +434,7 @@ namespace DTQ_USB_HID_CLI.RP554
             for (int index2 = 0; index2 < stroke_c[index1]; ++index2)
             {
                 gPIndex_R = -1;
+                gbLastSubStroke_R = false;
                 Color gColor = Color.Black;
                 for (int index3 = stroke_sp[index1][index2]; index3 <= stroke_ep[index1][index2]; ++index3)
                 {
@@ -678,6 +683,7 @@ namespace DTQ_USB_HID_CLI.RP554
             for (int index1 = 0; index1 < stroke_c[PageID]; ++index1)
             {
                 gPIndex = -1;
+                gbLastSubStroke = false;
                 Color gColor = Color.Black;
                 for (int index2 = stroke_sp[PageID][index1]; index2 <= stroke_ep[PageID][index1]; ++index2)
                 {

@@ -197,6 +197,44 @@ namespace DTQ_USB_HID_CLI.Tests
             Assert.Equal("丢包率: 0%", pen.answer);
         }
 
+        /// <summary>
+        /// The ink on the bitmap inside a box, as the sum of each pixel's darkness.
+        /// </summary>
+        static long Ink(Class_sxpen sxpen, int left, int top, int right, int bottom)
+        {
+            long ink = 0;
+            for (int x = left; x < right; x++)
+                for (int y = top; y < bottom; y++)
+                    ink += 255 - sxpen.gRenderBmp.GetPixel(x, y).R;
+            return ink;
+        }
+
+        /// <summary>
+        /// One stroke on the page in site: pen-down, two moves and pen-up.
+        /// </summary>
+        static void Stroke(Class_sxpen sxpen, int x, int y)
+        {
+            int[] types = { 0, 1, 1, 2 };
+            for (int i = 0; i < types.Length; i++)
+                sxpen.dispose_sxpen_data("{\"fun\":\"sxpen_receivedot\",\"x\":" + (x + 4 * i) + ",\"y\":" + (y + 3 * i) + ",\"force\":1000,\"type\":" + types[i] + "}");
+        }
+
+        [Fact]
+        public void Sxpen_page_switch_and_replay_start_from_a_clean_page()
+        {
+            var sxpen = new Class_sxpen();
+            Stroke(sxpen, 20, 100);
+            long ink = Ink(sxpen, 20, 20, 180, 250);
+            Assert.True(ink > 0);
+            sxpen.ReplayCurrentPage();
+            // Replayed ink matches the live ink but for rounding; drawn twice it would be darker.
+            Assert.InRange(Ink(sxpen, 20, 20, 180, 250), ink - ink / 100, ink + ink / 100);
+            sxpen.site = 1;
+            Stroke(sxpen, 60, 20);
+            Assert.Equal(0, Ink(sxpen, 20, 20, 90, 120));
+            Assert.True(Ink(sxpen, 100, 150, 180, 250) > 0);
+        }
+
         [Fact]
         public void Answer_start_sends_seq_only_when_needed_and_counts_every_send()
         {

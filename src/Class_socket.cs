@@ -19,7 +19,8 @@ namespace DTQ_USB_HID_CLI
         static public void Connect()
         {
             byte[] result = new byte[1024];
-            // Each call makes a new socket and replaces the previous one without closing it.
+            // Each call makes a new socket and replaces the previous one, which Disconnect or a
+            // failed attempt has already closed.
             newclient = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
             IPAddress ip = IPAddress.Parse(serverIP.Trim());
@@ -33,6 +34,7 @@ namespace DTQ_USB_HID_CLI
             }
             catch (SocketException)
             {
+                newclient.Close();
                 return;
             }
 
@@ -51,6 +53,7 @@ namespace DTQ_USB_HID_CLI
             IPEndPoint point = new IPEndPoint(myIP, myPort);
 
             newclient.Disconnect(false);
+            newclient.Close();
 
             Connected = false;
         }

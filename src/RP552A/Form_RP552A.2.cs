@@ -487,7 +487,9 @@ namespace DTQ_USB_HID_CLI.RP552A
                     if (s == "")
                     {
                         Class_rp552a_para.attend_dic.Clear();
-                        if (Class_socket_msg.Connected)
+                        // Only the socket's receive thread queues it, so the socket's own flag is
+                        // read: Class_socket_msg.Connected follows it one timer_get_socket tick late.
+                        if (Class_socket.Connected)
                             Class_socket_msg.Disconnect();
 
                         Class_socket_msg.receive_dev_msg.Clear();

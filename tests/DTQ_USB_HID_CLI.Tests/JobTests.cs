@@ -509,6 +509,12 @@ namespace DTQ_USB_HID_CLI.Tests
             Call("timer_get_socket_Tick", form, EventArgs.Empty);
             Assert.True(receiver.Accept());
             Assert.True(Class_socket.Connected);
+            // Lost again before the next tick has seen the new link.
+            receiver.Close();
+            Receive();
+            Assert.False(Class_socket.Connected);
+            Call("timer_get_socket_Tick", form, EventArgs.Empty);
+            Assert.True(receiver.Accept());
         }
     }
 }

@@ -424,7 +424,8 @@ namespace DTQ_USB_HID_CLI.RP552A
             {
                 lb_sdk_status.Text = "connected";
                 lb_ip_addr.Text = Class_socket.serverIP;
-                lb_point.Text = Class_socket.serverPort;
+                // The link uses the port from the settings, so that is the one shown.
+                lb_point.Text = RP554.default_setting_para.ip_port.ToString();
             }
             else
             {

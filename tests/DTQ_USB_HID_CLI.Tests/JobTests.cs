@@ -27,6 +27,7 @@ namespace DTQ_USB_HID_CLI.Tests
             Assert.Equal("V3.0", Text("lb_sdk_ver"));
             Assert.Equal("connected", Text("lb_sdk_status"));
             Assert.Equal("127.0.0.1", Text("lb_ip_addr"));
+            Assert.Equal(receiver.Port.ToString(), Text("lb_point"));
             Assert.Equal(new[] { "0000001001", "0000001002" }, List.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
         }
 

@@ -212,8 +212,8 @@ namespace DTQ_USB_HID_CLI.RP554
 
         /// <summary>
         /// This swaps in a new gtmpFPB with that page's image, releasing the previous one, and
-        /// repaints gRenderBmp with it, so ink drawn afterwards lands on a clean page. A PageID
-        /// outside 0 to 63 leaves gtmpFPB with no image.
+        /// repaints gRenderBmp with it, so ink drawn afterwards lands on a clean page. PageID must
+        /// be 0 to 63: other pages have no image, and the repaint throws.
         /// </summary>
         private void SetBackgroundImage(int PageID)
         {

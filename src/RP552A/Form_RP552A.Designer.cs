@@ -173,7 +173,7 @@ namespace DTQ_USB_HID_CLI.RP552A
             this.修改班级 = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator21 = new System.Windows.Forms.ToolStripSeparator();
             this.tb_change_team = new System.Windows.Forms.ToolStripTextBox();
-            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
+            this.修改组名 = new System.Windows.Forms.ToolStripButton();
             this.tab_无线升级2 = new System.Windows.Forms.TabPage();
             this.dgvDevTree = new System.Windows.Forms.DataGridView();
             this.col_Indexx = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -1597,7 +1597,7 @@ namespace DTQ_USB_HID_CLI.RP552A
             this.修改班级,
             this.toolStripSeparator21,
             this.tb_change_team,
-            this.toolStripButton1});
+            this.修改组名});
             this.ts_name_config.Location = new System.Drawing.Point(6, 5);
             this.ts_name_config.Name = "ts_name_config";
             this.ts_name_config.Padding = new System.Windows.Forms.Padding(0, 0, 4, 0);
@@ -1625,7 +1625,7 @@ namespace DTQ_USB_HID_CLI.RP552A
             this.配置组名.Name = "配置组名";
             this.配置组名.Size = new System.Drawing.Size(100, 32);
             this.配置组名.Text = "配置组名";
-            this.配置组名.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.配置组名.Click += new System.EventHandler(this.配置组名_Click);
             // 
             // 停止配置姓名
             // 
@@ -1701,17 +1701,17 @@ namespace DTQ_USB_HID_CLI.RP552A
             this.tb_change_team.Name = "tb_change_team";
             this.tb_change_team.Size = new System.Drawing.Size(100, 36);
             // 
-            // toolStripButton1
+            // 修改组名
             // 
-            this.toolStripButton1.BackColor = System.Drawing.Color.Gainsboro;
-            this.toolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton1.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton1.Image")));
-            this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Size = new System.Drawing.Size(100, 32);
-            this.toolStripButton1.Text = "修改组名";
-            this.toolStripButton1.ToolTipText = "修改姓名";
-            this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.修改组名.BackColor = System.Drawing.Color.Gainsboro;
+            this.修改组名.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.修改组名.Image = ((System.Drawing.Image)(resources.GetObject("修改组名.Image")));
+            this.修改组名.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.修改组名.Name = "修改组名";
+            this.修改组名.Size = new System.Drawing.Size(100, 32);
+            this.修改组名.Text = "修改组名";
+            this.修改组名.ToolTipText = "修改姓名";
+            this.修改组名.Click += new System.EventHandler(this.修改组名_Click);
             // 
             // tab_无线升级2
             // 

@@ -25,7 +25,7 @@ namespace DTQ_USB_HID_CLI.RP552A
             Class_rp552a_para.updata_ui = true;
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void 修改组名_Click(object sender, EventArgs e)
         {
             // Same as 修改班级, but for the team field.
             for (int i = 0; i < Class_rp552a_para.ht44_msg_list.Count; i++)

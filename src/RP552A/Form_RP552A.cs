@@ -222,7 +222,7 @@ namespace DTQ_USB_HID_CLI.RP552A
         private Button 同步允许作答名单;
         private ToolStripSeparator toolStripSeparator21;
         private ToolStripTextBox tb_change_team;
-        private ToolStripButton toolStripButton1;
+        private ToolStripButton 修改组名;
         private ToolStripButton 配置组名;
         private ColumnHeader list_team;
         private GroupBox groupBox3;
@@ -509,7 +509,7 @@ namespace DTQ_USB_HID_CLI.RP552A
             启动自动循环答题.Text = Class_rp552a_language.lan_ans_startloop_cn;
             获取答题器状态.Text = Class_rp552a_language.lan_get_status_cn;
             配置组名.Text = Class_rp552a_language.lan_configteamname_cn;
-            toolStripButton1.Text = Class_rp552a_language.lan_changeteamname_cn;
+            修改组名.Text = Class_rp552a_language.lan_changeteamname_cn;
 
             特殊指令.Text = Class_rp552a_language.lan_specialcmd_cn;
             停止接收家庭作业.Text = Class_rp552a_language.lan_homeworkstop_cn;
@@ -600,7 +600,7 @@ namespace DTQ_USB_HID_CLI.RP552A
         /// Same flow as 配置姓名, but it sends each device's team name through the two-argument
         /// Cmd_name_start.
         /// </summary>
-        private void toolStripButton2_Click(object sender, EventArgs e)
+        private void 配置组名_Click(object sender, EventArgs e)
         {
             Class_rp552a_para.config_name_flag = true;
             for (int i = 0; i < Class_rp552a_para.ht44_msg_list.Count; i++)

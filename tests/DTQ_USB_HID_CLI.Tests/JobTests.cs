@@ -78,7 +78,7 @@ namespace DTQ_USB_HID_CLI.Tests
             Type("tb_change_class", "C1");
             Click("修改班级");
             Type("tb_change_team", "T1");
-            Click("toolStripButton1");
+            Click("修改组名");
             Ticks();
             Assert.Equal(new[] { "Tom", "C1", "T1", "No Config" }, new[] { Cell(0, 3), Cell(0, 4), Cell(0, 5), Cell(0, 6) });
 
@@ -119,7 +119,7 @@ namespace DTQ_USB_HID_CLI.Tests
             Assert.Equal("name_stop", (string)Sent()["fun"]);
 
             Class_rp552a_para.ht44_msg_list[0].config_team = "T1";
-            Click("toolStripButton2");
+            Click("配置组名");
             Assert.Equal("T1", (string)Sent()["team"]);
         }
 

@@ -324,23 +324,19 @@ namespace DTQ_USB_HID_CLI.RP552A
 		/// </summary>
 		public static void Cmd_dtq_dfu(string download_code_path)
 		{
-			string s = Path.GetFileName(download_code_path);
+			string image_name = Path.GetFileName(download_code_path);
 			FileStream fileStream = new FileStream(download_code_path.Trim(), FileMode.Open, FileAccess.Read);
 			BinaryReader binaryReader = new BinaryReader(fileStream);
-			int num = (int)fileStream.Length;
-			_ = new byte[num];
-			byte[] buffer = binaryReader.ReadBytes(num);
+			int image_size = (int)fileStream.Length;
+			byte[] buffer = binaryReader.ReadBytes(image_size);
 			binaryReader.Close();
-			string value = s;
-			string value2 = Convert.ToBase64String(buffer);
-			string value3 = "0";
 			Class_socket_msg.SendMsg(JsonConvert.SerializeObject(new Dictionary<string, object>
 			{
 				{ "fun", "dtq_dfu" },
-				{ "image_name", value },
-				{ "image_size", num },
-				{ "image_data", value2 },
-				{ "image_id", value3 }
+				{ "image_name", image_name },
+				{ "image_size", image_size },
+				{ "image_data", Convert.ToBase64String(buffer) },
+				{ "image_id", "0" }
 			}) + "\n");
 		}
 
@@ -365,21 +361,21 @@ namespace DTQ_USB_HID_CLI.RP552A
 		public static void Cmd_online_answer_start(online_answer_t ans)
 		{
 			Dictionary<string, object> dictionary = new Dictionary<string, object> { { "fun", "online_answer_start" } };
-			Dictionary<string, object> dictionary2 = new Dictionary<string, object>();
-            dictionary2["type"] = ans.type;
-            dictionary2["id"] = ans.id;
-            dictionary2["mode"] = ans.mode;
-            dictionary2["encrypt"] = ans.encrypt;
-            dictionary2["modify"] = ans.modify;
-            dictionary2["forced"] = ans.forced;
-            dictionary2["que_num"] = ans.queNum;
-            dictionary2["opt_num"] = ans.optNum;
-            dictionary2["ans_num"] = ans.ansNum;
-            dictionary2["decimal"] = ans.decimalCnt;
-            dictionary2["min"] = ans.rangeMin;
-            dictionary2["max"] = ans.rangeMax;
-            dictionary2["title"] = ans.title;
-			dictionary["data"] = dictionary2;
+			Dictionary<string, object> data = new Dictionary<string, object>();
+            data["type"] = ans.type;
+            data["id"] = ans.id;
+            data["mode"] = ans.mode;
+            data["encrypt"] = ans.encrypt;
+            data["modify"] = ans.modify;
+            data["forced"] = ans.forced;
+            data["que_num"] = ans.queNum;
+            data["opt_num"] = ans.optNum;
+            data["ans_num"] = ans.ansNum;
+            data["decimal"] = ans.decimalCnt;
+            data["min"] = ans.rangeMin;
+            data["max"] = ans.rangeMax;
+            data["title"] = ans.title;
+			dictionary["data"] = data;
 			Class_socket_msg.SendMsg(JsonConvert.SerializeObject(dictionary) + "\n");
 		}
 
@@ -400,26 +396,20 @@ namespace DTQ_USB_HID_CLI.RP552A
 			// A 0 is appended after the real uIDs, so the list sent always ends with a zero entry,
 			// even when wxsj_dtqlist is empty.
 			list.Add(0u);
-			Path.GetFileName(filepath);
 			FileStream fileStream = new FileStream(filepath.Trim(), FileMode.Open, FileAccess.Read);
 			BinaryReader binaryReader = new BinaryReader(fileStream);
-			int num = (int)fileStream.Length;
-			_ = new byte[num];
-			_ = binaryReader.ReadBytes(num);
+			int image_size = (int)fileStream.Length;
+			binaryReader.ReadBytes(image_size);
 			binaryReader.Close();
-			string image_name = filepath;
-			string image_size = num.ToString();
-			string image_data = "NULL";
-			string image_id = "0";
 			dictionary["fun"] = "wxsj_dfu_start";
 			dictionary["tx_ch"] = Class_rp552a_para.wxsj_txch;
 			dictionary["rx_ch"] = Class_rp552a_para.wxsj_rxch;
 			dictionary["rate"] = Class_rp552a_para.wxsj_time;
-			dictionary["image_name"] = image_name;
+			dictionary["image_name"] = filepath;
 			dictionary["uidlist"] = list;
-			dictionary["image_size"] = image_size;
-			dictionary["image_data"] = image_data;
-			dictionary["image_id"] = image_id;
+			dictionary["image_size"] = image_size.ToString();
+			dictionary["image_data"] = "NULL";
+			dictionary["image_id"] = "0";
 			Class_socket_msg.SendMsg(JsonConvert.SerializeObject(dictionary) + "\n");
 		}
 
@@ -436,15 +426,15 @@ namespace DTQ_USB_HID_CLI.RP552A
 		public static void func_jsq_pnp_event(string json)
 		{
 			Dictionary<string, object> dictionary = (Dictionary<string, object>)JsonConvert.DeserializeObject(json, typeof(Dictionary<string, object>));
-			string text = dictionary["dev"].ToString();
-			string text2 = dictionary["event"].ToString();
-			if (text == "RP552A")
+			string dev = dictionary["dev"].ToString();
+			string pnp_event = dictionary["event"].ToString();
+			if (dev == "RP552A")
 			{
-				Class_rp552a_para.devs_info.dev_status = text2;
+				Class_rp552a_para.devs_info.dev_status = pnp_event;
 				// On disconnect, the attendance data and the handset list are emptied and the
 				// device fields are set to "NC". This way the screens stop showing data from a
 				// receiver that is no longer there.
-				if (text2 == "disconnected")
+				if (pnp_event == "disconnected")
 				{
 					Class_rp552a_para.attend_dic.Clear();
 					Class_rp552a_para.ht44_attend_list.Clear();
@@ -469,25 +459,25 @@ namespace DTQ_USB_HID_CLI.RP552A
 		/// </summary>
 		public static void func_attend_update(string json)
 		{
-			attend_update_t attend_update_t = new attend_update_t();
+			attend_update_t attend = new attend_update_t();
 			// updata_ui is lowered while the dictionary and list are rebuilt, and raised again
 			// only after the list is complete.
 			Class_rp552a_para.updata_ui = false;
 			JObject jObject = JObject.Parse(json);
-			attend_update_t.dev_sn = ((JToken)jObject).Value<string>((object)"dev_sn");
-			attend_update_t.time = ((JToken)jObject).Value<string>((object)"time");
-			attend_update_t.uid = ((JToken)jObject).Value<string>((object)"uID");
+			attend.dev_sn = jObject.Value<string>("dev_sn");
+			attend.time = jObject.Value<string>("time");
+			attend.uid = jObject.Value<string>("uID");
 			// A power value of 0 maps to the low-battery label and any other value to the powered
 			// label. For status, only 1 maps to the in-class label; every other value maps to the
 			// left label.
-			attend_update_t.power = ((((JToken)jObject).Value<int>((object)"power") == 0) ? "电量低" : "有电");
-			attend_update_t.status = ((((JToken)jObject).Value<int>((object)"status") == 1) ? "在班级" : "离开");
-			attend_update_t.rssi = ((JToken)jObject).Value<string>((object)"rssi");
-			if (Class_rp552a_para.attend_dic.ContainsKey(attend_update_t.uid))
+			attend.power = jObject.Value<int>("power") == 0 ? "电量低" : "有电";
+			attend.status = jObject.Value<int>("status") == 1 ? "在班级" : "离开";
+			attend.rssi = jObject.Value<string>("rssi");
+			if (Class_rp552a_para.attend_dic.ContainsKey(attend.uid))
 			{
-				Class_rp552a_para.attend_dic.Remove(attend_update_t.uid);
+				Class_rp552a_para.attend_dic.Remove(attend.uid);
 			}
-			Class_rp552a_para.attend_dic.Add(attend_update_t.uid, attend_update_t);
+			Class_rp552a_para.attend_dic.Add(attend.uid, attend);
 			Class_rp552a_para.ht44_attend_list.Clear();
 			foreach (attend_update_t value in Class_rp552a_para.attend_dic.Values)
 			{
@@ -505,29 +495,29 @@ namespace DTQ_USB_HID_CLI.RP552A
 		{
 			Class_rp552a_para.Firsttime = false;
 			JObject jObject = JObject.Parse(json);
-			Class_rp552a_para.devs_info.device_type = ((JToken)jObject).Value<string>((object)"dev");
-			Class_rp552a_para.devs_info.soft_ware = ((JToken)jObject).Value<string>((object)"version");
-			Class_rp552a_para.devs_info.rf_ch = ((JToken)jObject).Value<string>((object)"rf_ch");
-			Class_rp552a_para.devs_info.tx_ch = ((JToken)jObject).Value<string>((object)"tx_ch");
-			Class_rp552a_para.devs_info.rx_ch = ((JToken)jObject).Value<string>((object)"rx_ch");
-			Class_rp552a_para.devs_info.power = ((JToken)jObject).Value<string>((object)"tx_power");
-			Class_rp552a_para.devs_info.sdk_ver = ((JToken)jObject).Value<string>((object)"sdk_ver");
-			Class_rp552a_para.devs_info.hardware = ((JToken)jObject).Value<string>((object)"hardware");
+			Class_rp552a_para.devs_info.device_type = jObject.Value<string>("dev");
+			Class_rp552a_para.devs_info.soft_ware = jObject.Value<string>("version");
+			Class_rp552a_para.devs_info.rf_ch = jObject.Value<string>("rf_ch");
+			Class_rp552a_para.devs_info.tx_ch = jObject.Value<string>("tx_ch");
+			Class_rp552a_para.devs_info.rx_ch = jObject.Value<string>("rx_ch");
+			Class_rp552a_para.devs_info.power = jObject.Value<string>("tx_power");
+			Class_rp552a_para.devs_info.sdk_ver = jObject.Value<string>("sdk_ver");
+			Class_rp552a_para.devs_info.hardware = jObject.Value<string>("hardware");
 			Class_rp552a_para.devs_info.dev_status = "connected";
 			Class_rp552a_para.ht44_msg_list.Clear();
 			// Only the first port is read. A reply without "ports" or with an empty array throws
 			// here, after the device fields and the cleared list have already been updated.
-			JArray jArray = JArray.Parse(((object)jObject["ports"][0][(object)"list"]).ToString());
-			for (int i = 0; i < Enumerable.Count<JToken>((IEnumerable<JToken>)jArray); i++)
+			JArray jArray = JArray.Parse(jObject["ports"][0]["list"].ToString());
+			for (int i = 0; i < jArray.Count; i++)
 			{
-				JObject jObject2 = JObject.Parse(((object)jArray[i]).ToString());
-				class_ht44_msg class_ht44_msg = new class_ht44_msg();
-				class_ht44_msg.uid = ((JToken)jObject2).Value<string>((object)"uID");
-				class_ht44_msg.pos = ((JToken)jObject2).Value<int>((object)"pos");
-				class_ht44_msg.wxsj_pack_size = 0;
-				class_ht44_msg.wxsj_pack_num = 0;
-				class_ht44_msg.wxsj_status = "IDLE";
-				Class_rp552a_para.ht44_msg_list.Add(class_ht44_msg);
+				JObject item = JObject.Parse(jArray[i].ToString());
+				class_ht44_msg ht44_msg = new class_ht44_msg();
+				ht44_msg.uid = item.Value<string>("uID");
+				ht44_msg.pos = item.Value<int>("pos");
+				ht44_msg.wxsj_pack_size = 0;
+				ht44_msg.wxsj_pack_num = 0;
+				ht44_msg.wxsj_status = "IDLE";
+				Class_rp552a_para.ht44_msg_list.Add(ht44_msg);
 			}
 			Class_rp552a_para.updata_ui = true;
 		}
@@ -540,12 +530,12 @@ namespace DTQ_USB_HID_CLI.RP552A
 		public static void func_answer_start(string json)
 		{
 			Dictionary<string, object> dictionary = (Dictionary<string, object>)JsonConvert.DeserializeObject(json, typeof(Dictionary<string, object>));
-			uint num = Convert.ToUInt32(dictionary["result"]);
-			if (num == 0 && !Class_rp552a_para.devs_info.ans_status.Contains("在线答题 "))
+			uint result = Convert.ToUInt32(dictionary["result"]);
+			if (result == 0 && !Class_rp552a_para.devs_info.ans_status.Contains("在线答题 "))
 			{
 				Class_rp552a_para.devs_info.ans_status += "在线答题 ";
 			}
-			if (num == 5)
+			if (result == 5)
 			{
 				if (Class_rp552a_language.langu_flag == 0)
 				{
@@ -561,12 +551,12 @@ namespace DTQ_USB_HID_CLI.RP552A
 		public static void func_homework_start(string json)
 		{
 			Dictionary<string, object> dictionary = (Dictionary<string, object>)JsonConvert.DeserializeObject(json, typeof(Dictionary<string, object>));
-			uint num = Convert.ToUInt32(dictionary["result"]);
-			if (num == 0 && !Class_rp552a_para.devs_info.ans_status.Contains("下发作业 "))
+			uint result = Convert.ToUInt32(dictionary["result"]);
+			if (result == 0 && !Class_rp552a_para.devs_info.ans_status.Contains("下发作业 "))
 			{
 				Class_rp552a_para.devs_info.ans_status += "下发作业 ";
 			}
-			if (num == 5)
+			if (result == 5)
 			{
 				if (Class_rp552a_language.langu_flag == 0)
 				{
@@ -582,12 +572,12 @@ namespace DTQ_USB_HID_CLI.RP552A
 		public static void func_homework_update_start(string json)
 		{
 			Dictionary<string, object> dictionary = (Dictionary<string, object>)JsonConvert.DeserializeObject(json, typeof(Dictionary<string, object>));
-			uint num = Convert.ToUInt32(dictionary["result"]);
-			if (num == 0 && !Class_rp552a_para.devs_info.ans_status.Contains("收取作业 "))
+			uint result = Convert.ToUInt32(dictionary["result"]);
+			if (result == 0 && !Class_rp552a_para.devs_info.ans_status.Contains("收取作业 "))
 			{
 				Class_rp552a_para.devs_info.ans_status += "收取作业 ";
 			}
-			if (num == 5)
+			if (result == 5)
 			{
 				if (Class_rp552a_language.langu_flag == 0)
 				{
@@ -628,7 +618,7 @@ namespace DTQ_USB_HID_CLI.RP552A
 		public static void func_wireless_bind_start(string json)
 		{
 			Dictionary<string, object> dictionary = (Dictionary<string, object>)JsonConvert.DeserializeObject(json, typeof(Dictionary<string, object>));
-			uint num = Convert.ToUInt32(dictionary["result"]);
+			uint result = Convert.ToUInt32(dictionary["result"]);
 			if (dictionary.ContainsKey("pin"))
 			{
 				Class_rp552a_para.handband_pin = dictionary["pin"].ToString();
@@ -637,11 +627,11 @@ namespace DTQ_USB_HID_CLI.RP552A
 					Class_rp552a_para.devs_info.ans_status = "手动绑定 ";
 				}
 			}
-			else if (num == 0 && !Class_rp552a_para.devs_info.ans_status.Contains("自动绑定 "))
+			else if (result == 0 && !Class_rp552a_para.devs_info.ans_status.Contains("自动绑定 "))
 			{
 				Class_rp552a_para.devs_info.ans_status = "自动绑定 ";
 			}
-			if (num == 5)
+			if (result == 5)
 			{
 				if (Class_rp552a_language.langu_flag == 0)
 				{
@@ -675,14 +665,14 @@ namespace DTQ_USB_HID_CLI.RP552A
 
 		public static void func_name_start(string json)
 		{
-			uint num = Convert.ToUInt32(((Dictionary<string, object>)JsonConvert.DeserializeObject(json, typeof(Dictionary<string, object>)))["result"]);
-			if (num == 0 && !Class_rp552a_para.devs_info.ans_status.Contains("配置姓名 "))
+			uint result = Convert.ToUInt32(((Dictionary<string, object>)JsonConvert.DeserializeObject(json, typeof(Dictionary<string, object>)))["result"]);
+			if (result == 0 && !Class_rp552a_para.devs_info.ans_status.Contains("配置姓名 "))
 			{
 				Class_rp552a_para.devs_info.ans_status += "配置姓名 ";
 			}
 			// The message appears only when config_name_flag is set, and the flag is cleared
 			// before showing it. This means one refusal produces at most one message box.
-			if (num == 5 && Class_rp552a_para.config_name_flag)
+			if (result == 5 && Class_rp552a_para.config_name_flag)
 			{
 				Class_rp552a_para.config_name_flag = false;
 				if (Class_rp552a_language.langu_flag == 0)
@@ -714,11 +704,10 @@ namespace DTQ_USB_HID_CLI.RP552A
 		/// </summary>
 		public static void func_card_update(string json)
 		{
-			uint num = Convert.ToUInt32(((Dictionary<string, object>)JsonConvert.DeserializeObject(json, typeof(Dictionary<string, object>)))["uID"]);
-			num.ToString();
-			if (!Class_rp552a_para.read_card_uid_list.Contains(num))
+			uint uid = Convert.ToUInt32(((Dictionary<string, object>)JsonConvert.DeserializeObject(json, typeof(Dictionary<string, object>)))["uID"]);
+			if (!Class_rp552a_para.read_card_uid_list.Contains(uid))
 			{
-				Class_rp552a_para.read_card_uid_list.Add(num);
+				Class_rp552a_para.read_card_uid_list.Add(uid);
 				Class_rp552a_para.updata_cardlist = true;
 			}
 		}
@@ -730,15 +719,14 @@ namespace DTQ_USB_HID_CLI.RP552A
 		public static void func_raise_hand_update(string json)
 		{
 			Dictionary<string, object> dictionary = (Dictionary<string, object>)JsonConvert.DeserializeObject(json, typeof(Dictionary<string, object>));
-			uint num = Convert.ToUInt32(dictionary["uID"]);
-			string text = num.ToString();
-			string text2 = dictionary["rssi"].ToString();
+			string uid = Convert.ToUInt32(dictionary["uID"]).ToString();
+			string rssi = dictionary["rssi"].ToString();
 			for (int i = 0; i < Class_rp552a_para.ht44_msg_list.Count; i++)
 			{
-				if (Class_rp552a_para.ht44_msg_list[i].uid == text)
+				if (Class_rp552a_para.ht44_msg_list[i].uid == uid)
 				{
 					Class_rp552a_para.ht44_msg_list[i].raise_count++;
-					Class_rp552a_para.ht44_msg_list[i].rssi = text2;
+					Class_rp552a_para.ht44_msg_list[i].rssi = rssi;
 				}
 			}
 			Class_rp552a_para.updata_ui = true;
@@ -747,15 +735,14 @@ namespace DTQ_USB_HID_CLI.RP552A
 		public static void func_sign_in_update(string json)
 		{
 			Dictionary<string, object> dictionary = (Dictionary<string, object>)JsonConvert.DeserializeObject(json, typeof(Dictionary<string, object>));
-			uint num = Convert.ToUInt32(dictionary["uID"]);
-			string text = num.ToString();
-			string text2 = dictionary["rssi"].ToString();
+			string uid = Convert.ToUInt32(dictionary["uID"]).ToString();
+			string rssi = dictionary["rssi"].ToString();
 			for (int i = 0; i < Class_rp552a_para.ht44_msg_list.Count; i++)
 			{
-				if (Class_rp552a_para.ht44_msg_list[i].uid == text)
+				if (Class_rp552a_para.ht44_msg_list[i].uid == uid)
 				{
 					Class_rp552a_para.ht44_msg_list[i].sign_count++;
-					Class_rp552a_para.ht44_msg_list[i].rssi = text2;
+					Class_rp552a_para.ht44_msg_list[i].rssi = rssi;
 				}
 			}
 			Class_rp552a_para.updata_ui = true;
@@ -770,59 +757,58 @@ namespace DTQ_USB_HID_CLI.RP552A
 		{
 			try
 			{
-				ans_json_t ans_json_t = (ans_json_t)JsonConvert.DeserializeObject(json, typeof(ans_json_t));
-				uint uID = ans_json_t.uID;
-				string text = uID.ToString();
-				bool flag = false;
+				ans_json_t ans = (ans_json_t)JsonConvert.DeserializeObject(json, typeof(ans_json_t));
+				string uid = ans.uID.ToString();
+				bool found = false;
 				for (int i = 0; i < Class_rp552a_para.ht44_msg_list.Count; i++)
 				{
-					if (Class_rp552a_para.ht44_msg_list[i].uid == text)
+					if (Class_rp552a_para.ht44_msg_list[i].uid == uid)
 					{
-						flag = true;
+						found = true;
 						break;
 					}
 				}
 				// A handset that answers without being in the list is added first, so the loop
 				// below always finds it.
-				if (!flag)
+				if (!found)
 				{
-					class_ht44_msg class_ht44_msg = new class_ht44_msg();
-					class_ht44_msg.uid = text;
-					class_ht44_msg.band_count = 0;
-					class_ht44_msg.wxsj_pack_size = 0;
-					class_ht44_msg.wxsj_pack_num = 0;
-					class_ht44_msg.wxsj_status = "IDLE";
-					Class_rp552a_para.ht44_msg_list.Add(class_ht44_msg);
+					class_ht44_msg ht44_msg = new class_ht44_msg();
+					ht44_msg.uid = uid;
+					ht44_msg.band_count = 0;
+					ht44_msg.wxsj_pack_size = 0;
+					ht44_msg.wxsj_pack_num = 0;
+					ht44_msg.wxsj_status = "IDLE";
+					Class_rp552a_para.ht44_msg_list.Add(ht44_msg);
 				}
 				for (int j = 0; j < Class_rp552a_para.ht44_msg_list.Count; j++)
 				{
-					if (Class_rp552a_para.ht44_msg_list[j].uid == text)
+					if (Class_rp552a_para.ht44_msg_list[j].uid == uid)
 					{
-						flag = true;
+						found = true;
 						Class_rp552a_para.ht44_msg_list[j].ans_count++;
-						Class_rp552a_para.ht44_msg_list[j].rssi = ans_json_t.rssi;
-						string text2 = string.Empty;
-						int num = 0;
+						Class_rp552a_para.ht44_msg_list[j].rssi = ans.rssi;
+						string ans_text = string.Empty;
+						int answered = 0;
 						// Each answer is shown in brackets, and the share counts non-empty
 						// answers. For example, answers "A", "" and "C" give "[A][][C]" and "2/3".
-						for (int k = 0; k < ans_json_t.ans_str.Count; k++)
+						for (int k = 0; k < ans.ans_str.Count; k++)
 						{
-							text2 = text2 + "[" + ans_json_t.ans_str[k].answer + "]";
-							if (ans_json_t.ans_str[k].answer != "")
+							ans_text = ans_text + "[" + ans.ans_str[k].answer + "]";
+							if (ans.ans_str[k].answer != "")
 							{
-								num++;
+								answered++;
 							}
 						}
 						// answers_count counts distinct handsets, whereas ans_count on the entry
 						// counts every report, including repeats from the same handset.
-						if (!Form_RP552A.answers_uidlist.Contains(text))
+						if (!Form_RP552A.answers_uidlist.Contains(uid))
 						{
-							Form_RP552A.answers_uidlist.Add(text);
+							Form_RP552A.answers_uidlist.Add(uid);
 							Form_RP552A.answers_count++;
 						}
-						Class_rp552a_para.ht44_msg_list[j].ans_json = ans_json_t.ans_str;
-						Class_rp552a_para.ht44_msg_list[j].ans_pencent = num.ToString() + "/" + ans_json_t.ans_str.Count.ToString();
-						Class_rp552a_para.ht44_msg_list[j].ans_str = text2;
+						Class_rp552a_para.ht44_msg_list[j].ans_json = ans.ans_str;
+						Class_rp552a_para.ht44_msg_list[j].ans_pencent = answered.ToString() + "/" + ans.ans_str.Count.ToString();
+						Class_rp552a_para.ht44_msg_list[j].ans_str = ans_text;
 					}
 				}
 				Class_rp552a_para.updata_ui = true;
@@ -831,52 +817,51 @@ namespace DTQ_USB_HID_CLI.RP552A
 			{
 				try
 				{
-					ans_json2_t ans_json2_t = (ans_json2_t)JsonConvert.DeserializeObject(json, typeof(ans_json2_t));
-					uint uID = ans_json2_t.uID;
-					string text = uID.ToString();
-					bool flag = false;
+					ans_json2_t ans = (ans_json2_t)JsonConvert.DeserializeObject(json, typeof(ans_json2_t));
+					string uid = ans.uID.ToString();
+					bool found = false;
 					for (int l = 0; l < Class_rp552a_para.ht44_msg_list.Count; l++)
 					{
-						if (Class_rp552a_para.ht44_msg_list[l].uid == text)
+						if (Class_rp552a_para.ht44_msg_list[l].uid == uid)
 						{
-							flag = true;
+							found = true;
 							break;
 						}
 					}
-					if (!flag)
+					if (!found)
 					{
-						class_ht44_msg class_ht44_msg2 = new class_ht44_msg();
-						class_ht44_msg2.uid = text;
-						class_ht44_msg2.band_count = 0;
-						class_ht44_msg2.wxsj_pack_size = 0;
-						class_ht44_msg2.wxsj_pack_num = 0;
-						class_ht44_msg2.wxsj_status = "IDLE";
-						Class_rp552a_para.ht44_msg_list.Add(class_ht44_msg2);
+						class_ht44_msg ht44_msg = new class_ht44_msg();
+						ht44_msg.uid = uid;
+						ht44_msg.band_count = 0;
+						ht44_msg.wxsj_pack_size = 0;
+						ht44_msg.wxsj_pack_num = 0;
+						ht44_msg.wxsj_status = "IDLE";
+						Class_rp552a_para.ht44_msg_list.Add(ht44_msg);
 					}
 					for (int m = 0; m < Class_rp552a_para.ht44_msg_list.Count; m++)
 					{
-						if (Class_rp552a_para.ht44_msg_list[m].uid == text)
+						if (Class_rp552a_para.ht44_msg_list[m].uid == uid)
 						{
 							Class_rp552a_para.ht44_msg_list[m].ans_count++;
-							Class_rp552a_para.ht44_msg_list[m].rssi = ans_json2_t.rssi;
-							string text3 = string.Empty;
-							int num2 = 0;
-							for (int n = 0; n < ans_json2_t.ans_str.Count; n++)
+							Class_rp552a_para.ht44_msg_list[m].rssi = ans.rssi;
+							string ans_text = string.Empty;
+							int answered = 0;
+							for (int n = 0; n < ans.ans_str.Count; n++)
 							{
-								text3 = text3 + "[" + ans_json2_t.ans_str[n].answer + "]";
-								if (ans_json2_t.ans_str[n].answer != "")
+								ans_text = ans_text + "[" + ans.ans_str[n].answer + "]";
+								if (ans.ans_str[n].answer != "")
 								{
-									num2++;
+									answered++;
 								}
 							}
-							if (!Form_RP552A.answers_uidlist.Contains(text))
+							if (!Form_RP552A.answers_uidlist.Contains(uid))
 							{
-								Form_RP552A.answers_uidlist.Add(text);
+								Form_RP552A.answers_uidlist.Add(uid);
 								Form_RP552A.answers_count++;
 							}
-							Class_rp552a_para.ht44_msg_list[m].ans_json = ans_json2_t.ans_str;
-							Class_rp552a_para.ht44_msg_list[m].ans_pencent = num2.ToString() + "/" + ans_json2_t.ans_str.Count.ToString();
-							Class_rp552a_para.ht44_msg_list[m].ans_str = text3;
+							Class_rp552a_para.ht44_msg_list[m].ans_json = ans.ans_str;
+							Class_rp552a_para.ht44_msg_list[m].ans_pencent = answered.ToString() + "/" + ans.ans_str.Count.ToString();
+							Class_rp552a_para.ht44_msg_list[m].ans_str = ans_text;
 						}
 					}
 					Class_rp552a_para.updata_ui = true;
@@ -895,47 +880,46 @@ namespace DTQ_USB_HID_CLI.RP552A
 		{
 			try
 			{
-				ans_json_t ans_json_t = (ans_json_t)JsonConvert.DeserializeObject(json, typeof(ans_json_t));
-				uint uID = ans_json_t.uID;
-				string text = uID.ToString();
-				bool flag = false;
+				ans_json_t ans = (ans_json_t)JsonConvert.DeserializeObject(json, typeof(ans_json_t));
+				string uid = ans.uID.ToString();
+				bool found = false;
 				for (int i = 0; i < Class_rp552a_para.ht44_msg_list.Count; i++)
 				{
-					if (Class_rp552a_para.ht44_msg_list[i].uid == text)
+					if (Class_rp552a_para.ht44_msg_list[i].uid == uid)
 					{
-						flag = true;
+						found = true;
 						break;
 					}
 				}
-				if (!flag)
+				if (!found)
 				{
-					class_ht44_msg class_ht44_msg = new class_ht44_msg();
-					class_ht44_msg.uid = text;
-					class_ht44_msg.band_count = 0;
-					class_ht44_msg.wxsj_pack_size = 0;
-					class_ht44_msg.wxsj_pack_num = 0;
-					class_ht44_msg.wxsj_status = "IDLE";
-					Class_rp552a_para.ht44_msg_list.Add(class_ht44_msg);
+					class_ht44_msg ht44_msg = new class_ht44_msg();
+					ht44_msg.uid = uid;
+					ht44_msg.band_count = 0;
+					ht44_msg.wxsj_pack_size = 0;
+					ht44_msg.wxsj_pack_num = 0;
+					ht44_msg.wxsj_status = "IDLE";
+					Class_rp552a_para.ht44_msg_list.Add(ht44_msg);
 				}
 				for (int j = 0; j < Class_rp552a_para.ht44_msg_list.Count; j++)
 				{
-					if (Class_rp552a_para.ht44_msg_list[j].uid == text)
+					if (Class_rp552a_para.ht44_msg_list[j].uid == uid)
 					{
 						Class_rp552a_para.ht44_msg_list[j].ans_count++;
-						Class_rp552a_para.ht44_msg_list[j].rssi = ans_json_t.rssi;
-						string text2 = string.Empty;
-						int num = 0;
-						for (int k = 0; k < ans_json_t.ans_str.Count; k++)
+						Class_rp552a_para.ht44_msg_list[j].rssi = ans.rssi;
+						string ans_text = string.Empty;
+						int answered = 0;
+						for (int k = 0; k < ans.ans_str.Count; k++)
 						{
-							text2 = text2 + "[" + ans_json_t.ans_str[k].answer + "]";
-							if (ans_json_t.ans_str[k].answer != "")
+							ans_text = ans_text + "[" + ans.ans_str[k].answer + "]";
+							if (ans.ans_str[k].answer != "")
 							{
-								num++;
+								answered++;
 							}
 						}
-						Class_rp552a_para.ht44_msg_list[j].ans_json = ans_json_t.ans_str;
-						Class_rp552a_para.ht44_msg_list[j].ans_pencent = num.ToString() + "/" + ans_json_t.ans_str.Count.ToString();
-						Class_rp552a_para.ht44_msg_list[j].ans_str = text2;
+						Class_rp552a_para.ht44_msg_list[j].ans_json = ans.ans_str;
+						Class_rp552a_para.ht44_msg_list[j].ans_pencent = answered.ToString() + "/" + ans.ans_str.Count.ToString();
+						Class_rp552a_para.ht44_msg_list[j].ans_str = ans_text;
 					}
 				}
 				Class_rp552a_para.updata_ui = true;
@@ -944,47 +928,46 @@ namespace DTQ_USB_HID_CLI.RP552A
 			{
 				try
 				{
-					ans_json2_t ans_json2_t = (ans_json2_t)JsonConvert.DeserializeObject(json, typeof(ans_json2_t));
-					uint uID = ans_json2_t.uID;
-					string text = uID.ToString();
-					bool flag = false;
+					ans_json2_t ans = (ans_json2_t)JsonConvert.DeserializeObject(json, typeof(ans_json2_t));
+					string uid = ans.uID.ToString();
+					bool found = false;
 					for (int l = 0; l < Class_rp552a_para.ht44_msg_list.Count; l++)
 					{
-						if (Class_rp552a_para.ht44_msg_list[l].uid == text)
+						if (Class_rp552a_para.ht44_msg_list[l].uid == uid)
 						{
-							flag = true;
+							found = true;
 							break;
 						}
 					}
-					if (!flag)
+					if (!found)
 					{
-						class_ht44_msg class_ht44_msg2 = new class_ht44_msg();
-						class_ht44_msg2.uid = text;
-						class_ht44_msg2.band_count = 0;
-						class_ht44_msg2.wxsj_pack_size = 0;
-						class_ht44_msg2.wxsj_pack_num = 0;
-						class_ht44_msg2.wxsj_status = "IDLE";
-						Class_rp552a_para.ht44_msg_list.Add(class_ht44_msg2);
+						class_ht44_msg ht44_msg = new class_ht44_msg();
+						ht44_msg.uid = uid;
+						ht44_msg.band_count = 0;
+						ht44_msg.wxsj_pack_size = 0;
+						ht44_msg.wxsj_pack_num = 0;
+						ht44_msg.wxsj_status = "IDLE";
+						Class_rp552a_para.ht44_msg_list.Add(ht44_msg);
 					}
 					for (int m = 0; m < Class_rp552a_para.ht44_msg_list.Count; m++)
 					{
-						if (Class_rp552a_para.ht44_msg_list[m].uid == text)
+						if (Class_rp552a_para.ht44_msg_list[m].uid == uid)
 						{
 							Class_rp552a_para.ht44_msg_list[m].ans_count++;
-							Class_rp552a_para.ht44_msg_list[m].rssi = ans_json2_t.rssi;
-							string text3 = string.Empty;
-							int num2 = 0;
-							for (int n = 0; n < ans_json2_t.ans_str.Count; n++)
+							Class_rp552a_para.ht44_msg_list[m].rssi = ans.rssi;
+							string ans_text = string.Empty;
+							int answered = 0;
+							for (int n = 0; n < ans.ans_str.Count; n++)
 							{
-								text3 = text3 + "[" + ans_json2_t.ans_str[n].answer + "]";
-								if (ans_json2_t.ans_str[n].answer != "")
+								ans_text = ans_text + "[" + ans.ans_str[n].answer + "]";
+								if (ans.ans_str[n].answer != "")
 								{
-									num2++;
+									answered++;
 								}
 							}
-							Class_rp552a_para.ht44_msg_list[m].ans_json = ans_json2_t.ans_str;
-							Class_rp552a_para.ht44_msg_list[m].ans_pencent = num2.ToString() + "/" + ans_json2_t.ans_str.Count.ToString();
-							Class_rp552a_para.ht44_msg_list[m].ans_str = text3;
+							Class_rp552a_para.ht44_msg_list[m].ans_json = ans.ans_str;
+							Class_rp552a_para.ht44_msg_list[m].ans_pencent = answered.ToString() + "/" + ans.ans_str.Count.ToString();
+							Class_rp552a_para.ht44_msg_list[m].ans_str = ans_text;
 						}
 					}
 					Class_rp552a_para.updata_ui = true;
@@ -1002,14 +985,13 @@ namespace DTQ_USB_HID_CLI.RP552A
 		public static void func_homework_confirm(string json)
 		{
 			Dictionary<string, object> dictionary = (Dictionary<string, object>)JsonConvert.DeserializeObject(json, typeof(Dictionary<string, object>));
-			uint num = Convert.ToUInt32(dictionary["uID"]);
-			uint num2 = Convert.ToUInt32(dictionary["numberID"]);
-			string text = num.ToString();
+			string uid = Convert.ToUInt32(dictionary["uID"]).ToString();
+			uint number_id = Convert.ToUInt32(dictionary["numberID"]);
 			for (int i = 0; i < Class_rp552a_para.ht44_msg_list.Count; i++)
 			{
-				if (Class_rp552a_para.ht44_msg_list[i].uid == text)
+				if (Class_rp552a_para.ht44_msg_list[i].uid == uid)
 				{
-					Class_rp552a_para.ht44_msg_list[i].ans_str = "家庭作业收取成功：" + num2.ToString();
+					Class_rp552a_para.ht44_msg_list[i].ans_str = "家庭作业收取成功：" + number_id.ToString();
 				}
 			}
 			Class_rp552a_para.updata_ui = true;
@@ -1017,11 +999,10 @@ namespace DTQ_USB_HID_CLI.RP552A
 
 		public static void func_name_update(string json)
 		{
-			uint num = Convert.ToUInt32(((Dictionary<string, object>)JsonConvert.DeserializeObject(json, typeof(Dictionary<string, object>)))["uID"]);
-			string text = num.ToString();
+			string uid = Convert.ToUInt32(((Dictionary<string, object>)JsonConvert.DeserializeObject(json, typeof(Dictionary<string, object>)))["uID"]).ToString();
 			for (int i = 0; i < Class_rp552a_para.ht44_msg_list.Count; i++)
 			{
-				if (Class_rp552a_para.ht44_msg_list[i].uid == text)
+				if (Class_rp552a_para.ht44_msg_list[i].uid == uid)
 				{
 					Class_rp552a_para.ht44_msg_list[i].config_status = "Config OK";
 				}
@@ -1030,55 +1011,53 @@ namespace DTQ_USB_HID_CLI.RP552A
 		}
 
 		/// <summary>
-		/// Records a bind report. The loop leaves num equal to Count only when the uID was not
+		/// Records a bind report. The loop leaves i equal to Count only when the uID was not
 		/// found, and that is how a new entry is detected afterwards.
 		/// </summary>
 		public static void func_update_wireless_card_info(string json)
 		{
 			Hashtable hashtable = JsonConvert.DeserializeObject(json, typeof(Hashtable)) as Hashtable;
-			string text = hashtable["uID"].ToString();
-			int num = default(int);
-			int index = default(int);
-			for (num = 0; num < Class_rp552a_para.ht44_msg_list.Count; num++)
+			string uid = hashtable["uID"].ToString();
+			int i = 0;
+			int index = 0;
+			for (i = 0; i < Class_rp552a_para.ht44_msg_list.Count; i++)
 			{
-				if (Class_rp552a_para.ht44_msg_list[num].uid == text)
+				if (Class_rp552a_para.ht44_msg_list[i].uid == uid)
 				{
 					// These presence checks search the raw JSON text, not the parsed keys. A
 					// matching substring anywhere in the message counts.
 					if (json.Contains("name_ID"))
 					{
-						string text2 = hashtable["name_ID"].ToString();
-						Class_rp552a_para.ht44_msg_list[num].config_name = text2;
+						Class_rp552a_para.ht44_msg_list[i].config_name = hashtable["name_ID"].ToString();
 					}
-					Class_rp552a_para.ht44_msg_list[num].band_count++;
+					Class_rp552a_para.ht44_msg_list[i].band_count++;
 					break;
 				}
 			}
-			if (num == Class_rp552a_para.ht44_msg_list.Count)
+			if (i == Class_rp552a_para.ht44_msg_list.Count)
 			{
-				class_ht44_msg class_ht44_msg = new class_ht44_msg();
-				class_ht44_msg.uid = text;
+				class_ht44_msg ht44_msg = new class_ht44_msg();
+				ht44_msg.uid = uid;
 				// A new entry starts at band_count 1, because this report is its first bind.
-				class_ht44_msg.band_count = 1;
-				class_ht44_msg.wxsj_pack_size = 0;
-				class_ht44_msg.wxsj_pack_num = 0;
-				class_ht44_msg.wxsj_status = "IDLE";
+				ht44_msg.band_count = 1;
+				ht44_msg.wxsj_pack_size = 0;
+				ht44_msg.wxsj_pack_num = 0;
+				ht44_msg.wxsj_status = "IDLE";
 				if (json.Contains("name_ID"))
 				{
-					string text3 = hashtable["name_ID"].ToString();
-					class_ht44_msg.config_name = text3;
+					ht44_msg.config_name = hashtable["name_ID"].ToString();
 				}
-				Class_rp552a_para.ht44_msg_list.Add(class_ht44_msg);
+				Class_rp552a_para.ht44_msg_list.Add(ht44_msg);
 			}
 			// When rep_uID is present, the handset with that uID is removed from the list, so the
 			// new binding takes its place. The new entry was already added above, so it survives
 			// even when both uIDs are equal only if it appears later than the removed one.
 			if (json.Contains("rep_uID"))
 			{
-				string text4 = hashtable["rep_uID"].ToString();
+				string rep_uid = hashtable["rep_uID"].ToString();
 				for (index = 0; index < Class_rp552a_para.ht44_msg_list.Count; index++)
 				{
-					if (Class_rp552a_para.ht44_msg_list[index].uid == text4)
+					if (Class_rp552a_para.ht44_msg_list[index].uid == rep_uid)
 					{
 						break;
 					}
@@ -1097,36 +1076,36 @@ namespace DTQ_USB_HID_CLI.RP552A
 		/// </summary>
 		public static void func_update_dtq_status(string json)
 		{
-			status_json_t status_json_t = (status_json_t)JsonConvert.DeserializeObject(json, typeof(status_json_t));
-			for (int i = 0; i < status_json_t.status_list.Count; i++)
+			status_json_t status = (status_json_t)JsonConvert.DeserializeObject(json, typeof(status_json_t));
+			for (int i = 0; i < status.status_list.Count; i++)
 			{
-				string text = "";
-				text = text + "volt:" + status_json_t.status_list[i].volt + "/";
-				text = text + "hver:" + status_json_t.status_list[i].hver + "/";
-				text = text + "sver:" + status_json_t.status_list[i].sver + "/";
-				text = text + "valid:" + status_json_t.status_list[i].valid + "/";
-				text = text + "rfid:" + status_json_t.status_list[i].rfid + "/";
-				text = text + "online:" + status_json_t.status_list[i].online;
-				bool flag = false;
+				string status_text = "";
+				status_text = status_text + "volt:" + status.status_list[i].volt + "/";
+				status_text = status_text + "hver:" + status.status_list[i].hver + "/";
+				status_text = status_text + "sver:" + status.status_list[i].sver + "/";
+				status_text = status_text + "valid:" + status.status_list[i].valid + "/";
+				status_text = status_text + "rfid:" + status.status_list[i].rfid + "/";
+				status_text = status_text + "online:" + status.status_list[i].online;
+				bool found = false;
 				for (int j = 0; j < Class_rp552a_para.ht44_msg_list.Count; j++)
 				{
-					if (Class_rp552a_para.ht44_msg_list[j].uid == status_json_t.status_list[i].uID.ToString())
+					if (Class_rp552a_para.ht44_msg_list[j].uid == status.status_list[i].uID.ToString())
 					{
-						Class_rp552a_para.ht44_msg_list[j].ans_str = text;
-						flag = true;
+						Class_rp552a_para.ht44_msg_list[j].ans_str = status_text;
+						found = true;
 						break;
 					}
 				}
-				if (!flag)
+				if (!found)
 				{
-					class_ht44_msg class_ht44_msg = new class_ht44_msg();
-					class_ht44_msg.uid = status_json_t.status_list[i].uID.ToString();
-					class_ht44_msg.band_count = 0;
-					class_ht44_msg.wxsj_pack_size = 0;
-					class_ht44_msg.wxsj_pack_num = 0;
-					class_ht44_msg.wxsj_status = "IDLE";
-					class_ht44_msg.ans_str = text;
-					Class_rp552a_para.ht44_msg_list.Add(class_ht44_msg);
+					class_ht44_msg ht44_msg = new class_ht44_msg();
+					ht44_msg.uid = status.status_list[i].uID.ToString();
+					ht44_msg.band_count = 0;
+					ht44_msg.wxsj_pack_size = 0;
+					ht44_msg.wxsj_pack_num = 0;
+					ht44_msg.wxsj_status = "IDLE";
+					ht44_msg.ans_str = status_text;
+					Class_rp552a_para.ht44_msg_list.Add(ht44_msg);
 				}
 			}
 			Class_rp552a_para.updata_ui = true;
@@ -1140,27 +1119,27 @@ namespace DTQ_USB_HID_CLI.RP552A
 		{
 			int i = 0;
 			Dictionary<string, object> dictionary = (Dictionary<string, object>)JsonConvert.DeserializeObject(json, typeof(Dictionary<string, object>));
-			uint num = Convert.ToUInt32(dictionary["uID"]);
-			int num2 = Convert.ToInt32(dictionary["pack_size"]);
-			int num3 = Convert.ToInt32(dictionary["pack_num"]);
+			uint uid = Convert.ToUInt32(dictionary["uID"]);
+			int pack_size = Convert.ToInt32(dictionary["pack_size"]);
+			int pack_num = Convert.ToInt32(dictionary["pack_num"]);
 			for (i = 0; i < Class_rp552a_para.wxsj_dtqlist.Count; i++)
 			{
-				if (Class_rp552a_para.wxsj_dtqlist[i].uid == num.ToString())
+				if (Class_rp552a_para.wxsj_dtqlist[i].uid == uid.ToString())
 				{
-					Class_rp552a_para.wxsj_dtqlist[i].pack_size = num2;
-					Class_rp552a_para.wxsj_dtqlist[i].pack_num = num3;
+					Class_rp552a_para.wxsj_dtqlist[i].pack_size = pack_size;
+					Class_rp552a_para.wxsj_dtqlist[i].pack_num = pack_num;
 					Class_rp552a_para.wxsj_dtqlist[i].status = "Running";
 					break;
 				}
 			}
 			if (i == Class_rp552a_para.wxsj_dtqlist.Count)
 			{
-				DTQlist dTQlist = new DTQlist();
-				dTQlist.uid = num.ToString();
-				dTQlist.pack_size = num2;
-				dTQlist.pack_num = num3;
-				dTQlist.status = "Running";
-				Class_rp552a_para.wxsj_dtqlist.Add(dTQlist);
+				DTQlist dtq = new DTQlist();
+				dtq.uid = uid.ToString();
+				dtq.pack_size = pack_size;
+				dtq.pack_num = pack_num;
+				dtq.status = "Running";
+				Class_rp552a_para.wxsj_dtqlist.Add(dtq);
 			}
 			Class_rp552a_para.wxsj_updata_ui = true;
 		}
@@ -1179,10 +1158,10 @@ namespace DTQ_USB_HID_CLI.RP552A
 		public static void func_wxsj_uid_start(string json)
 		{
 			int i = 0;
-			uint num = Convert.ToUInt32(((Dictionary<string, object>)JsonConvert.DeserializeObject(json, typeof(Dictionary<string, object>)))["uID"]);
+			uint uid = Convert.ToUInt32(((Dictionary<string, object>)JsonConvert.DeserializeObject(json, typeof(Dictionary<string, object>)))["uID"]);
 			for (i = 0; i < Class_rp552a_para.wxsj_dtqlist.Count; i++)
 			{
-				if (Class_rp552a_para.wxsj_dtqlist[i].uid == num.ToString())
+				if (Class_rp552a_para.wxsj_dtqlist[i].uid == uid.ToString())
 				{
 					Class_rp552a_para.wxsj_dtqlist[i].pack_size = 0;
 					Class_rp552a_para.wxsj_dtqlist[i].pack_num = 0;
@@ -1192,12 +1171,12 @@ namespace DTQ_USB_HID_CLI.RP552A
 			}
 			if (i == Class_rp552a_para.wxsj_dtqlist.Count)
 			{
-				DTQlist dTQlist = new DTQlist();
-				dTQlist.uid = num.ToString();
-				dTQlist.pack_size = 0;
-				dTQlist.pack_num = 0;
-				dTQlist.status = "IDLE";
-				Class_rp552a_para.wxsj_dtqlist.Add(dTQlist);
+				DTQlist dtq = new DTQlist();
+				dtq.uid = uid.ToString();
+				dtq.pack_size = 0;
+				dtq.pack_num = 0;
+				dtq.status = "IDLE";
+				Class_rp552a_para.wxsj_dtqlist.Add(dtq);
 			}
 			Class_rp552a_para.wxsj_updata_ui = true;
 		}
@@ -1210,10 +1189,10 @@ namespace DTQ_USB_HID_CLI.RP552A
 		public static void func_wxsj_uid_stop(string json)
 		{
 			int i = 0;
-			uint num = Convert.ToUInt32(((Dictionary<string, object>)JsonConvert.DeserializeObject(json, typeof(Dictionary<string, object>)))["uID"]);
+			uint uid = Convert.ToUInt32(((Dictionary<string, object>)JsonConvert.DeserializeObject(json, typeof(Dictionary<string, object>)))["uID"]);
 			for (i = 0; i < Class_rp552a_para.wxsj_dtqlist.Count; i++)
 			{
-				if (Class_rp552a_para.wxsj_dtqlist[i].uid == num.ToString())
+				if (Class_rp552a_para.wxsj_dtqlist[i].uid == uid.ToString())
 				{
 					Class_rp552a_para.wxsj_dtqlist[i].pack_num = Class_rp552a_para.wxsj_dtqlist[i].pack_size;
 					if (Class_rp552a_para.wxsj_dtqlist[i].status != "Stop")
@@ -1228,13 +1207,13 @@ namespace DTQ_USB_HID_CLI.RP552A
 			}
 			if (i == Class_rp552a_para.wxsj_dtqlist.Count)
 			{
-				DTQlist dTQlist = new DTQlist();
-				dTQlist.uid = num.ToString();
-				dTQlist.pack_size = 0;
-				dTQlist.pack_num = 0;
-				dTQlist.status = "Stop";
+				DTQlist dtq = new DTQlist();
+				dtq.uid = uid.ToString();
+				dtq.pack_size = 0;
+				dtq.pack_num = 0;
+				dtq.status = "Stop";
 				Class_rp552a_para.wxsj_cnt++;
-				Class_rp552a_para.wxsj_dtqlist.Add(dTQlist);
+				Class_rp552a_para.wxsj_dtqlist.Add(dtq);
 			}
 			Class_rp552a_para.wxsj_updata_ui = true;
 		}
@@ -1265,27 +1244,23 @@ namespace DTQ_USB_HID_CLI.RP552A
 
 		public static string StringToUnicode(string s)
 		{
-			char[] array = s.ToCharArray();
-			checked
+			char[] chars = s.ToCharArray();
+			StringBuilder stringBuilder = new StringBuilder();
+			for (int i = 0; i < chars.Length; i++)
 			{
-				byte[] value;
-				StringBuilder stringBuilder = new StringBuilder();
-				for (int i = 0; i < array.Length; i++)
+				byte[] bytes = Encoding.Unicode.GetBytes(chars[i].ToString());
+				if (bytes[1] != 0 || bytes[0] > 128)
 				{
-					value = Encoding.Unicode.GetBytes(array[i].ToString());
-					if (value[1] != 0 || value[0] > 128)
-					{
-						// The high byte is printed first because the escape wants the code unit in
-						// big-endian hex order, while the byte array is little-endian.
-						stringBuilder.Append(string.Format("\\u{0:X2}{1:X2}", value[1], value[0]));
-					}
-					else
-					{
-						stringBuilder.Append(array[i]);
-					}
+					// The high byte is printed first because the escape wants the code unit in
+					// big-endian hex order, while the byte array is little-endian.
+					stringBuilder.Append(string.Format("\\u{0:X2}{1:X2}", bytes[1], bytes[0]));
 				}
-				return stringBuilder.ToString();
+				else
+				{
+					stringBuilder.Append(chars[i]);
+				}
 			}
+			return stringBuilder.ToString();
 		}
 	}
 }

@@ -18,7 +18,6 @@ namespace DTQ_USB_HID_CLI
         static public bool Stop_Thread = false;
         static public void Connect()
         {
-            byte[] result = new byte[1024];
             // Each call makes a new socket and replaces the previous one, which Disconnect or a
             // failed attempt has already closed.
             newclient = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
@@ -47,10 +46,6 @@ namespace DTQ_USB_HID_CLI
         {
             // Assumes Connect succeeded. If it never did, myThread is null and this throws.
             myThread.Abort();
-
-            IPAddress myIP = IPAddress.Parse(serverIP.Trim());
-            int myPort = RP554.default_setting_para.ip_port;
-            IPEndPoint point = new IPEndPoint(myIP, myPort);
 
             newclient.Disconnect(false);
             newclient.Close();
@@ -86,10 +81,7 @@ namespace DTQ_USB_HID_CLI
                 }
             }
 
-            // The byte count comes from UTF-8, not from cmd.Length, so the first allocation is
-            // replaced right away.
-            byte[] buf = new byte[cmd.Length];
-            buf = System.Text.Encoding.UTF8.GetBytes(cmd);
+            byte[] buf = System.Text.Encoding.UTF8.GetBytes(cmd);
             try
             {
                 newclient.Send(buf);

@@ -17,7 +17,7 @@ namespace DTQ_USB_HID_CLI
             int index = 0;
             for (index = 0; index < pro.Length; index++)
             {
-                if (pro[index].ProcessName.ToString() == "DTQ_USB_HID_SVC")
+                if (pro[index].ProcessName == "DTQ_USB_HID_SVC")
                     break;
             }
             if (index == pro.Length)
@@ -41,16 +41,16 @@ namespace DTQ_USB_HID_CLI
             Process[] processes = Process.GetProcesses();
             for (int i = 0; i < processes.Length; i++)
             {
-                if (processes[i].ProcessName.ToString() == "dtq_socket_svc")
+                if (processes[i].ProcessName == "dtq_socket_svc")
                 {
                     processes[i].Kill();
                 }
-                if (processes[i].ProcessName.ToString() == "DTQ_USB_HID_SVC")
+                if (processes[i].ProcessName == "DTQ_USB_HID_SVC")
                 {
                     processes[i].Kill();
                 }
 
-                if (processes[i].ProcessName.ToString() == "DTQ_SOCKET_SVC")
+                if (processes[i].ProcessName == "DTQ_SOCKET_SVC")
                 {
                     processes[i].Kill();
                 }

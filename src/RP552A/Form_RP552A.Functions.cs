@@ -445,7 +445,6 @@ namespace DTQ_USB_HID_CLI.RP552A
             lb_software.Text = Class_rp552a_para.devs_info.soft_ware;
             lb_sdk_ver.Text = Class_rp552a_para.devs_info.sdk_ver;
             lb_ans_status.Text = Class_rp552a_para.devs_info.ans_status;
-            var temp = Class_rp552a_para.func_config_name;
 
             // log_msg is filled under locklog_msg by the receive timer. It is drained under the
             // same lock so no entry is lost or read twice.
@@ -765,9 +764,9 @@ namespace DTQ_USB_HID_CLI.RP552A
             // the cap. Nothing is drawn until f_size is above 0, which avoids a division by zero.
             if (Form_update_fw.f_size > 0)
             {
-                var ofset0= Convert.ToInt32(Form_update_fw.offset * 100 / Form_update_fw.f_size);
-                if (ofset0 < 100)
-                    pgb_dfu.Value = ofset0;
+                var percent = Convert.ToInt32(Form_update_fw.offset * 100 / Form_update_fw.f_size);
+                if (percent < 100)
+                    pgb_dfu.Value = percent;
                 else
                     pgb_dfu.Value = 100;
                 lb_dfu.Text = (Form_update_fw.offset * 100 / Form_update_fw.f_size).ToString() + "%";

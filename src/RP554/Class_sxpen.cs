@@ -740,25 +740,11 @@ namespace DTQ_USB_HID_CLI.RP554
             pointX /= B5_WIDTH;
             pointY *= PB_HEIGHT * gScale;
             pointY /= B5_HEIGHT;
-            // timeLong counts milliseconds from 2010-01-01. For example, 90061001 splits into 1
-            // day, 1 h, 1 min, 1 s and 1 ms.
-            DateTime dateTime1 = Convert.ToDateTime("2010-1-1");
-            int num = (int)(dot.timeLong % 1000U);
-            ulong num1 = dot.timeLong / 1000U;
-            int num2 = (int)((long)num1 % 60L);
-            long num3 = (long)num1 / 60L;
-            int num4 = (int)(num3 % 60L);
-            long num5 = num3 / 60L;
-            int num6 = (int)(num5 % 24L);
-            int num7 = (int)(num5 / 24L);
-            TimeSpan timeSpan = new TimeSpan(num7, num6, num4, num2, num);
-            DateTime dateTime2 = dateTime1.Add(timeSpan);
-            int BTN1PEN0MARKER2ERASER3 = dot.type;
-            if (BTN1PEN0MARKER2ERASER3 != 0)
+            if (dot.type != 0)
             {
-                if (BTN1PEN0MARKER2ERASER3 != 1)
+                if (dot.type != 1)
                 {
-                    if (BTN1PEN0MARKER2ERASER3 != 2)
+                    if (dot.type != 2)
                         return;
                     // A pen-up with this marker position closes the stroke count without drawing
                     // or storing a point.

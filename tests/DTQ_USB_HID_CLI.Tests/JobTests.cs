@@ -10,7 +10,7 @@ using Xunit;
 namespace DTQ_USB_HID_CLI.Tests
 {
     /// <summary>
-    /// One test for each job of the main window (job 1, the start, is in StartTests).
+    /// One test for each job of the main window (the start is in StartTests).
     /// </summary>
     public class JobTests : FormTest
     {

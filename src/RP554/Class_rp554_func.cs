@@ -110,17 +110,12 @@ namespace DTQ_USB_HID_CLI.RP554
         /*命令：答题开始*/
         public static void Cmd_answer_start(string uid, int type)
         {
-            // Milliseconds since 1970 by the local clock. The answer_id derived from it is not
-            // sent in this command.
-            TimeSpan ts = DateTime.Now - DateTime.Parse("1970-1-1");
-            long dtq_time = Convert.ToInt64(ts.TotalMilliseconds);
             string string_t;
 
             if (uid == "")
             {
                 uid = "0";
             }
-            string answer_id = dtq_time.ToString();
 
             // Resets the min/max delay statistics so a new round starts from the zero "unset"
             // state.
@@ -150,8 +145,6 @@ namespace DTQ_USB_HID_CLI.RP554
         /*命令：答题开始*/
         public static void Cmd_answer_start(List<uint> uid, int type)
         {
-            TimeSpan ts = DateTime.Now - DateTime.Parse("1970-1-1");
-            long dtq_time = Convert.ToInt64(ts.TotalMilliseconds);
             string string_t;
 
             // With an empty list nothing is sent and the sequence counter is left unchanged.
@@ -160,7 +153,6 @@ namespace DTQ_USB_HID_CLI.RP554
                 return;
             }
 
-            string answer_id = dtq_time.ToString();
 
             if (type == 9 || type == 0xaa|| type == 0x13 || type == 0x14)
             {
@@ -284,15 +276,12 @@ namespace DTQ_USB_HID_CLI.RP554
         /*命令：遥控器的在线状态获取*/
         public static void Cmd_dtq_online(string uid)
         {
-            TimeSpan ts = DateTime.Now - DateTime.Parse("1970-1-1");
-            long dtq_time = Convert.ToInt64(ts.TotalMilliseconds);
             string string_t;
 
             if (uid == "")
             {
                 uid = "0";
             }
-            string answer_id = dtq_time.ToString();
 
             var msg_t0 = new Dictionary<object, object>();
 
@@ -314,9 +303,6 @@ namespace DTQ_USB_HID_CLI.RP554
             {
                 uid = "0";
             }
-            // Ticks divided by 10000 gives milliseconds since 1970, measured on the local clock.
-            long dtq_time = (DateTime.Now.Ticks - new System.DateTime(1970, 1, 1, 0, 0, 0, 0).Ticks) / 10000;
-            string answer_id = dtq_time.ToString();
 
             var msg_t0 = new Dictionary<object, object>();
             string string_t;
@@ -341,8 +327,6 @@ namespace DTQ_USB_HID_CLI.RP554
             {
                 return;
             }
-            long dtq_time = (DateTime.Now.Ticks - new System.DateTime(1970, 1, 1, 0, 0, 0, 0).Ticks) / 10000;
-            string answer_id = dtq_time.ToString();
 
             var msg_t0 = new Dictionary<object, object>();
             string string_t;
@@ -367,8 +351,6 @@ namespace DTQ_USB_HID_CLI.RP554
             {
                 uid = "0";
             }
-            long dtq_time = (DateTime.Now.Ticks - new System.DateTime(1970, 1, 1, 0, 0, 0, 0).Ticks) / 10000;
-            string answer_id = dtq_time.ToString();
 
             var msg_t0 = new Dictionary<object, object>();
             string string_t;
@@ -392,8 +374,6 @@ namespace DTQ_USB_HID_CLI.RP554
             {
                 uid = "0";
             }
-            long dtq_time = (DateTime.Now.Ticks - new System.DateTime(1970, 1, 1, 0, 0, 0, 0).Ticks) / 10000;
-            string answer_id = dtq_time.ToString();
 
             var msg_t0 = new Dictionary<object, object>();
             string string_t;
@@ -414,8 +394,6 @@ namespace DTQ_USB_HID_CLI.RP554
             {
                 uid = "0";
             }
-            long dtq_time = (DateTime.Now.Ticks - new System.DateTime(1970, 1, 1, 0, 0, 0, 0).Ticks) / 10000;
-            string answer_id = dtq_time.ToString();
 
             var msg_t0 = new Dictionary<object, object>();
             string string_t;
